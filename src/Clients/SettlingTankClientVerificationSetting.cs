@@ -17,9 +17,9 @@ public class SettlingTankClientVerificationSetting : FullAuditedEntity<Guid>, IM
     public Guid? TenantId { get; set; }
 
     /// <summary>
-    /// Literal 64 matches CodeMaxLength; keep the two in step if either changes.
+    /// 设备编码
     /// </summary>
-    [MaxLength(64)]
+    [MaxLength(SettlingTankDbProperties.CodeMaxLength)]
     public string DeviceNo { get; set; }
 
     /// <summary>
